@@ -1,0 +1,9 @@
+using System;
+
+namespace BirdWatcher
+{
+    [Serializable]
+    class BirdData
+    {
+    }
+}
