@@ -12,7 +12,7 @@ namespace BirdWatcher
         public static void Serialize(string strPath, List<BirdData> myFile)
         {
             //Serializing the list into file.
-            FileStream fStream = new FileStream(strPath, FileMode.OpenOrCreate);
+            FileStream fStream = new FileStream(strPath, FileMode.Create);
             BinaryFormatter bFormatter = new BinaryFormatter();
             try
             {
@@ -24,6 +24,10 @@ namespace BirdWatcher
                 fStream.Close();
                 MessageBox.Show(e.Message + ": " + e.StackTrace, "Error", MessageBoxButtons.OK, MessageBoxIcon.Hand);
             }
+            finally
+            {
+                fStream.Close();
+            }
         }
 
         public static List<BirdData> Deserialize(string strPath)
@@ -34,6 +38,7 @@ namespace BirdWatcher
             try
             {
                 BinaryFormatter sFormatter = new BinaryFormatter();
+                sFormatter.Binder = new BirdListBinder();
                 goFile = (List<BirdData>)sFormatter.Deserialize(sStream);
                 sStream.Close();
                 return goFile;
@@ -44,7 +49,24 @@ namespace BirdWatcher
                 MessageBox.Show(e.StackTrace, e.Message, MessageBoxButtons.OK, MessageBoxIcon.Hand);
                 return goFile;
             }
+            finally
+            {
+                sStream.Close();
+            }
         } // end public static List<BirdData> Deserialize(string strPath)
 
+    }
+
+    class BirdListBinder : SerializationBinder
+    {
+        //Only a list of birds may be read from a file.
+        public override System.Type BindToType(string assemblyName, string typeName)
+        {
+            if (typeName != typeof(List<BirdData>).FullName && typeName != typeof(BirdData).FullName)
+            {
+                throw new SerializationException("Not a bird list: " + typeName);
+            }
+            return null;
+        }
     }
 }

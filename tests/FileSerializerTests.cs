@@ -6,21 +6,11 @@ namespace BirdWatcher
 {
     public class FileSerializerTests
     {
-        static List<BirdData> Birds(int count)
-        {
-            List<BirdData> birds = new List<BirdData>();
-            for (int i = 0; i < count; i++)
-            {
-                birds.Add(new BirdData());
-            }
-            return birds;
-        }
-
         [Fact]
         public void SavedBirdsLoadBack()
         {
             string path = Path.GetTempFileName();
-            FileSerializer.Serialize(path, Birds(2));
+            FileSerializer.Serialize(path, new List<BirdData> { new BirdData(), new BirdData() });
             Assert.Equal(2, FileSerializer.Deserialize(path).Count);
         }
 
@@ -28,8 +18,8 @@ namespace BirdWatcher
         public void SavingOverALongerListLoadsTheNewList()
         {
             string path = Path.GetTempFileName();
-            FileSerializer.Serialize(path, Birds(3));
-            FileSerializer.Serialize(path, Birds(1));
+            FileSerializer.Serialize(path, new List<BirdData> { new BirdData(), new BirdData(), new BirdData() });
+            FileSerializer.Serialize(path, new List<BirdData> { new BirdData() });
             Assert.Single(FileSerializer.Deserialize(path));
         }
     }
